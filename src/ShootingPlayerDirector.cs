@@ -1,0 +1,28 @@
+using System.Runtime.CompilerServices;
+using System.Security.Cryptography;
+using UnityEngine;
+
+public class ShootingPlayerDirector : MonoBehaviour
+{
+  public float speed;
+
+  void Update()
+  {
+    // Raw axes give -1, 0 or 1 with no smoothing.
+    float x = Input.GetAxisRaw("Horizontal");
+    float y = Input.GetAxisRaw("Vertical");
+
+    // Diagonal input is not normalised, so it moves about 1.41 times faster.
+    Vector3 dir = new Vector3(x, y, 0) * speed * Time.deltaTime;
+    transform.position += dir;
+  }
+
+  private void OnTriggerEnter2D(Collider2D border)
+  {
+    if (border.gameObject.tag == "Border")
+    {
+      // Zeroing speed freezes the player for good, because nothing here restores it.
+      speed = 0;
+    }
+  }
+}
