@@ -64,6 +64,6 @@ public static class Host
     }
     return Scene + string.Concat(GameObject.All.Select(o =>
       $" | {o.name} ({o.transform.position.x:0.##}, {o.transform.position.y:0.##}) "
-      + o.GetComponent<TextMeshProUGUI>()?.text + o.GetComponent<Rigidbody2D>()?.force.y));
+      + o.GetComponent<TextMeshProUGUI>()?.text + (o.GetComponent<Rigidbody2D>() is { } body ? "force " + body.force.y : "")));
   }
 }

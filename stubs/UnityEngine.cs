@@ -70,7 +70,7 @@ namespace UnityEngine
 
   public class Collider2D : Component { }
 
-  public class Collision2D { public GameObject gameObject; }
+  public class Collision2D : Component { }
 
   public static class Input
   {

@@ -32,8 +32,7 @@ public class GameTests
   {
     var player = Run("FlappyGameScene", "Player", "click", "hold", "");
     Assert.Equal(0.15, player.transform.position.x, 3);
-    Assert.Equal(680, player.GetComponent<Rigidbody2D>().force.y);
-    Assert.Equal(60, Application.targetFrameRate);
+    Assert.Equal((680f, 60), (player.GetComponent<Rigidbody2D>().force.y, Application.targetFrameRate));
     var camera = GameObject.Find("Main Camera").transform.position;
     Assert.Equal((player.transform.position.x, -10f), (camera.x, camera.z));
     Assert.Equal("Score: 0001", GameObject.Find("Score").GetComponent<TMPro.TextMeshProUGUI>().text);
