@@ -7,9 +7,7 @@ public class RestartDirector : MonoBehaviour
   // Update is called once per frame
   void Update()
   {
-    // GetMouseButton is true while the button is held, so one long press that began elsewhere
-    // still restarts.
-    if (Input.GetMouseButton(0))
+    if (Input.GetMouseButtonDown(0))
     {
       SceneManager.LoadScene("FlappyStartScene");
     }

@@ -5,6 +5,7 @@ using UnityEngine;
 public class ShootingPlayerDirector : MonoBehaviour
 {
   public float speed;
+  Vector3 dir;
 
   void Update()
   {
@@ -13,7 +14,7 @@ public class ShootingPlayerDirector : MonoBehaviour
     float y = Input.GetAxisRaw("Vertical");
 
     // Diagonal input is not normalised, so it moves about 1.41 times faster.
-    Vector3 dir = new Vector3(x, y, 0) * speed * Time.deltaTime;
+    dir = new Vector3(x, y, 0) * speed * Time.deltaTime;
     transform.position += dir;
   }
 
@@ -21,8 +22,7 @@ public class ShootingPlayerDirector : MonoBehaviour
   {
     if (border.gameObject.tag == "Border")
     {
-      // Zeroing speed freezes the player for good, because nothing here restores it.
-      speed = 0;
+      transform.position -= dir;
     }
   }
 }

@@ -14,13 +14,13 @@ public class GameTests
   }
 
   [Theory]
-  [InlineData("FlappyStartScene", "hold", "FlappyGameScene")]
+  [InlineData("FlappyStartScene", "click", "FlappyGameScene")]
   [InlineData("FlappyStartScene", "", "FlappyStartScene")]
   [InlineData("FlappyGameScene", "hit Player Wall", "FlappyGameoverScene")]
   [InlineData("FlappyGameScene", "hit Player Border", "FlappyGameoverScene")]
   [InlineData("FlappyGameScene", "hit Player Goal", "FlappyEndScene")]
   [InlineData("FlappyGameScene", "hit Player Rock", "FlappyGameScene")]
-  [InlineData("FlappyEndScene", "hold", "FlappyStartScene")]
+  [InlineData("FlappyEndScene", "click", "FlappyStartScene")]
   public void FrameLoadsTheNextScene(string scene, string line, string next)
   {
     Run(scene, "", line);
@@ -39,10 +39,10 @@ public class GameTests
   }
 
   [Fact]
-  public void ShootingPlayerMovesByAxesUntilABorder()
+  public void ShootingPlayerMovesByAxesAndBacksOffABorder()
   {
     var player = Run("ShootingScene", "Player", "right up hit Player Wall", "left hit Player Border", "down").transform.position;
-    Assert.Equal((0f, 5f / 60), (player.x, player.y));
+    Assert.Equal((5f / 60, 0f), (player.x, player.y));
   }
 
   [Fact]
