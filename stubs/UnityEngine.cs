@@ -78,7 +78,6 @@ namespace UnityEngine
     // The host's words for this frame.
     public static string[] words = { };
     public static bool GetMouseButtonDown(int button) => button == 0 && words.Contains("click");
-    public static bool GetMouseButton(int button) => GetMouseButtonDown(button) || button == 0 && words.Contains("hold");
     public static float GetAxisRaw(string axisName) => axisName == "Horizontal" ? Axis("right", "left") : Axis("up", "down");
     static float Axis(string plus, string minus) => words.Contains(plus) ? 1 : words.Contains(minus) ? -1 : 0;
   }

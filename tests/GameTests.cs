@@ -30,7 +30,7 @@ public class GameTests
   [Fact]
   public void PlayerFliesRightAndAClickLiftsIt()
   {
-    var player = Run("FlappyGameScene", "Player", "click", "hold", "");
+    var player = Run("FlappyGameScene", "Player", "click", "", "");
     Assert.Equal(0.15, player.transform.position.x, 3);
     Assert.Equal((680f, 60), (player.GetComponent<Rigidbody2D>().force.y, Application.targetFrameRate));
     var camera = GameObject.Find("Main Camera").transform.position;
